@@ -12,7 +12,7 @@ public class freshcooking1 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.Bottom);
+        DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.Bottom);
         GameManager.Instance.obj = -1;
         StartCoroutine(moveobjinitally());
     

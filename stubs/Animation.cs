@@ -1,0 +1,7 @@
+// Engine stand-in (Unity): Animation, whose enabled the scripts switch; nothing is animated.
+namespace UnityEngine
+{
+    public class Animation : Behaviour
+    {
+    }
+}

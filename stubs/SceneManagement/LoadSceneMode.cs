@@ -1,0 +1,9 @@
+// Engine stand-in (Unity): LoadSceneMode.
+namespace UnityEngine.SceneManagement
+{
+    public enum LoadSceneMode
+    {
+        Single,
+        Additive
+    }
+}
