@@ -62,6 +62,6 @@ public class heartcooking2 : MonoBehaviour
     }
      public void loadscene()
     {
-        
+        SceneManager.LoadScene("heartcooking3");
     }
 }
