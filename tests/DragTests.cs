@@ -12,9 +12,9 @@ public class DragTests
         GameObject camera = new GameObject("Main Camera") { tag = "MainCamera" };
         camera.AddComponent<Camera>();
         camera.transform.position = new Vector3(0, 0, -10);
-        Host.Objects("pick sound (1)", "Awesome (1)", "Great job (1)", "handapple", "handboard", "handbrown", "hsugar ", "opensugar", "brownsugar", "handstove", "handpot",
+        Host.Objects("pick sound (1)", "Awesome (1)", "Great job (1)", "handapple", "handboard", "handbrown", "hsugar ", "opensugar", "brownsugar", "handstove", "handpot", "hand_milk",
             "Cutter", "handcutter", "handknife", "mark");
-        foreach (string item in new[] { "apple1", "sugar", "Pot", "knife" })
+        foreach (string item in new[] { "apple1", "sugar", "Pot", "Mi", "knife" })
         {
             Host.Objects(item);
             GameObject go = GameObject.Find(item);
@@ -80,6 +80,12 @@ public class DragTests
         Release("Pot");
         Assert.False(Host.Shown("handstove"));
         Assert.True(Host.Shown("handpot"));
+
+        Hint("hand_milk", true);
+        Press("Mi");
+        Assert.True(Host.Shown("handstove") && !Host.Shown("hand_milk"));
+        Release("Mi");
+        Assert.True(Host.Shown("hand_milk") && !Host.Shown("handstove"));
     }
 
     [Fact]

@@ -148,7 +148,7 @@ public class Drag : MonoBehaviour
 		{
 			GameObject.Find("handstove").GetComponent<SpriteRenderer>().enabled = true;
 			GameObject.Find("hand_milk").GetComponent<SpriteRenderer>().enabled = false;
-			GameManager.Instance.hand = 7;
+			GameManager.Instance.hand = 6;
 		}
 		if (gameObject.transform.name == "yellow" || gameObject.transform.name == "heart" || gameObject.transform.name == "heart2")
 		{
