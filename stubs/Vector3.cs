@@ -56,10 +56,5 @@ namespace UnityEngine
         {
             return HashCode.Combine(x, y, z);
         }
-
-        public override string ToString()
-        {
-            return "(" + x.ToString("F2") + ", " + y.ToString("F2") + ", " + z.ToString("F2") + ")";
-        }
     }
 }
