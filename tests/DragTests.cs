@@ -13,8 +13,8 @@ public class DragTests
         camera.AddComponent<Camera>();
         camera.transform.position = new Vector3(0, 0, -10);
         Host.Objects("pick sound (1)", "Awesome (1)", "Great job (1)", "handapple", "handboard", "handbrown", "hsugar ", "opensugar", "brownsugar", "handstove", "handpot", "hand_milk",
-            "Cutter", "handcutter", "handknife", "mark");
-        foreach (string item in new[] { "apple1", "sugar", "Pot", "Mi", "knife" })
+            "Cutter", "handcutter", "handknife", "mark", "hntry", "hnbag", "hnt1", "hnt2");
+        foreach (string item in new[] { "apple1", "sugar", "Pot", "Mi", "knife", "FLower", "Heart2 (4)" })
         {
             Host.Objects(item);
             GameObject go = GameObject.Find(item);
@@ -86,6 +86,20 @@ public class DragTests
         Assert.True(Host.Shown("handstove") && !Host.Shown("hand_milk"));
         Release("Mi");
         Assert.True(Host.Shown("hand_milk") && !Host.Shown("handstove"));
+    }
+
+    [Fact]
+    public void AFlowerOrHeartPieceHeldHintsItsTargetAndAFlowerLetGoShortHintsTheBagsAgain()
+    {
+        Hint("hnbag", true);
+        Press("FLower");
+        Assert.True(Host.Shown("hntry") && !Host.Shown("hnbag"));
+        Release("FLower");
+        Assert.True(Host.Shown("hnbag") && !Host.Shown("hntry"));
+
+        Hint("hnt1", true);
+        Press("Heart2 (4)");
+        Assert.True(Host.Shown("hnt2") && !Host.Shown("hnt1"));
     }
 
     [Fact]

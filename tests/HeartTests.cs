@@ -122,21 +122,26 @@ public class HeartTests
             Assert.False(b.enabled);
             Assert.True(Host.Shown(N(r == 0 ? "Heart2" : "Heart", 6)[5]));
             Give(s, N(r == 0 ? "Heart2" : "Heart", 6));
-            Engine.Run(5);
+            Engine.Run(0.9f);
+            Assert.True(At(N(r == 0 ? "Heart2" : "Heart", 6)[5]) == new Vector3(3.61f, -2.13f, 0));
+            Engine.Run(4.1f);
         }
         Assert.Null(GameObject.Find("sancha"));
+        Assert.Same(GameObject.Find("Heart-Tray (1)").transform, GameObject.Find("sancha1").transform.parent);
         Assert.Equal(7f + 3.61f - 2.74f, At("Heart2 (5)").x, 3);
         Assert.True(Host.Shown("Next-Btn"));
     }
 
     // The heart cake's tray scene: heartcooking4traycollider takes the four spoonfuls, Scene7 works the oven door.
-    static heartcooking4traycollider Spoons()
+    static (heartcooking4traycollider, Scene7) Spoons()
     {
         Host.Objects("Spoon", "handtray", "handbowl(1)", "Bowl-Sprite (1)", "tray collider", "Bowl", "tray", "Next-Btn", "ovendoor", "trayfill", "GameObject");
         Host.Objects(N("part_thrd", 4));
         Host.Objects(N("traysprite", 12));
         Off("tray", "trayfill", "GameObject");
+        GameManager.Instance.counter = 4; // the scene entered again, with the count of the last visit
         heartcooking4traycollider s = Host.Script<heartcooking4traycollider>();
+        Scene7 oven = Host.Script<Scene7>();
         Engine.Run(0.1f);
         for (int i = 0; i < 4; i++)
         {
@@ -144,13 +149,13 @@ public class HeartTests
             Engine.Run(4);
         }
         Engine.Run(6);
-        return s;
+        return (s, oven);
     }
 
     [Fact]
     public void Job25_FourSpoonfulsFillTheTrayTheBowlLeavesAndNextLoadsHeartcooking5()
     {
-        heartcooking4traycollider s = Spoons();
+        (heartcooking4traycollider s, _) = Spoons();
         Assert.Equal(4, GameManager.Instance.counter);
         Assert.All(N("traysprite", 4), t => Assert.True(Host.Shown(t), t));
         Assert.Equal(10f, At("Bowl").x, 3);
@@ -163,9 +168,7 @@ public class HeartTests
     [Fact]
     public void Job28_TheOvenBakesTheTrayOnlyWhenItIsInPlace()
     {
-        heartcooking4traycollider s = Spoons();
-        Scene7 oven = Host.Script<Scene7>();
-        Engine.Run(0.1f);
+        (heartcooking4traycollider s, Scene7 oven) = Spoons();
         oven.ovendoor();
         Engine.Run(1);
         Assert.Equal(-1.98f, At("ovendoor").x, 3);

@@ -69,6 +69,7 @@ public class VanillaTests
             "Bowl", "tray", "Owen", "trayfill", "GameObject", "Next-Btn", "ovendoor", "Cup-cake-wrapper");
         for (int i = 1; i <= 11; i++)
             Host.Objects("traysprite (" + i + ")", i <= 3 ? "part_thrd (" + i + ")" : "Cup-cake-wrapper (" + (i - 3) + ")");
+        GameManager.Instance.counter = 4; // the scene entered again, with the count of the last visit
         traycollider t = Host.Script<traycollider>();
         vanillacooking3 v = Host.Script<vanillacooking3>();
         GameObject.Find("tray").GetComponent<SpriteRenderer>().enabled = true;

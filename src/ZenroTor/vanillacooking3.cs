@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 public class vanillacooking3 : MonoBehaviour {
-    void Start () {}
+    void Start () { GameManager.Instance.counter = 0; }
     void Update () {}
 
     public void loadscene() {

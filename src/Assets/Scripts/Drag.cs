@@ -190,7 +190,7 @@ public class Drag : MonoBehaviour
 			GameObject.Find("hnbottle").GetComponent<SpriteRenderer>().enabled = false;
 			GameManager.Instance.hand = 30;
 		}
-		if (gameObject.transform.name == "pinkbag" || gameObject.transform.name == "seabag" || gameObject.transform.name == "greenbag" || gameObject.transform.name == "Flower" || gameObject.transform.name == "Flower (1)" || gameObject.transform.name == "Flower2" || gameObject.transform.name == "Flower2 (1)" || gameObject.transform.name == "Flower3" || gameObject.transform.name == "Flower3 (1)")
+		if (gameObject.transform.name == "pinkbag" || gameObject.transform.name == "seabag" || gameObject.transform.name == "greenbag" || gameObject.transform.name == "FLower" || gameObject.transform.name == "FLower (1)" || gameObject.transform.name == "FLower2" || gameObject.transform.name == "FLower2 (1)" || gameObject.transform.name == "FLower3" || gameObject.transform.name == "FLower3(1)")
 		{
 			GameObject.Find("hntry").GetComponent<SpriteRenderer>().enabled = true;
 			GameObject.Find("hnbag").GetComponent<SpriteRenderer>().enabled = false;
@@ -244,7 +244,7 @@ public class Drag : MonoBehaviour
 			GameObject.Find("hnt2").GetComponent<SpriteRenderer>().enabled = false;
 			GameManager.Instance.hand = 54;
 		}
-		if (gameObject.transform.name == "Heart2" || gameObject.transform.name == "Heart2 (1)" || gameObject.transform.name == "Heart2 (2)" || gameObject.transform.name == "Heart2 (3)" || gameObject.transform.name == "Heart2(4)" || gameObject.transform.name == "Heart2(5)")
+		if (gameObject.transform.name == "Heart2" || gameObject.transform.name == "Heart2 (1)" || gameObject.transform.name == "Heart2 (2)" || gameObject.transform.name == "Heart2 (3)" || gameObject.transform.name == "Heart2 (4)" || gameObject.transform.name == "Heart2 (5)")
 		{
 			GameObject.Find("hnt1").GetComponent<SpriteRenderer>().enabled = false;
 			GameObject.Find("hnt2").GetComponent<SpriteRenderer>().enabled = true;
@@ -412,8 +412,8 @@ public class Drag : MonoBehaviour
 		}
 		if (GameManager.Instance.hand == 35)
 		{
-			GameObject.Find("hntry").GetComponent<SpriteRenderer>().enabled = true;
-			GameObject.Find("hnbag").GetComponent<SpriteRenderer>().enabled = false;
+			GameObject.Find("hntry").GetComponent<SpriteRenderer>().enabled = false;
+			GameObject.Find("hnbag").GetComponent<SpriteRenderer>().enabled = true;
 		}
 		if (GameManager.Instance.hand == 37)
 		{

@@ -10,6 +10,7 @@ public class Scene7 : MonoBehaviour
     void Start()
     {
         DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.top);
+        GameManager.Instance.counter = 0;
     }
 
     // Update is called once per frame

@@ -208,6 +208,8 @@ public class heartcooking3 : MonoBehaviour
 
     IEnumerator nextbutton()
     {
+        yield return new WaitForSeconds(1);
+
         GameObject.Find("Heart (5)").GetComponent<BoxCollider2D>().enabled = false;
 
         GameObject.Find("Heart (4)").transform.parent = GameObject.Find("heartt2").transform;
@@ -216,8 +218,6 @@ public class heartcooking3 : MonoBehaviour
         GameObject.Find("Heart (1)").transform.parent = GameObject.Find("heartt2").transform;
         GameObject.Find("Heart").transform.parent = GameObject.Find("heartt2").transform;
         GameObject.Find("Heart (5)").transform.parent = GameObject.Find("heartt2").transform;
-
-        yield return new WaitForSeconds(1);
 
         iTween.MoveTo(GameObject.Find("heartt2"), iTween.Hash("position", new Vector3(7f, -2.13f, 0f), "time", 0.5f, "easetype", iTween.EaseType.linear, "islocal", true));
 
@@ -544,7 +544,7 @@ public class heartcooking3 : MonoBehaviour
 
             iTween.MoveTo(GameObject.Find("sancha1"), iTween.Hash("position", new Vector3(2.74f, -1.85f, 0f), "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 
-            GameObject.Find("sancha1").transform.parent = GameObject.Find("Heart-Tray").transform;
+            GameObject.Find("sancha1").transform.parent = GameObject.Find("Heart-Tray (1)").transform;
 
             yield return new WaitForSeconds(1.5f);
             iTween.MoveTo(GameObject.Find("Heart-Tray (1)"), iTween.Hash("position", new Vector3(7f, -1.76f, 0f), "time", 0.2f, "easetype", iTween.EaseType.linear, "islocal", true));
