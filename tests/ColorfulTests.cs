@@ -48,7 +48,7 @@ public class ColorfulTests
             Host.Drop(s, items[i]);
             Engine.Run(1);
             Assert.True(item.transform.localPosition == new Vector3(cart[2 * i], cart[2 * i + 1], 0));
-            Assert.True(i == 4 || item.GetComponent<Drag>() == null);
+            Assert.True(item.GetComponent<Drag>() == null);
             if (i < 11)
                 Assert.True(Host.Shown("hand (" + (i + 1) + ")") && On(items[i + 1]));
         }
@@ -139,7 +139,7 @@ public class ColorfulTests
         Host.Drop(s, "blender");
         Engine.Run(2.1f);
         Assert.True(Math.Abs(blender.localEulerAngles.z - 80) > 1);
-        Engine.Run(8.9f);
+        Engine.Run(9.9f);
         Assert.True(blender.localEulerAngles == Vector3.zero && blender.localPosition == new Vector3(1.56f, -2.51f, 0));
         Assert.True(Host.Shown("Bowl-Sprite") && Host.Shown("Next-Btn"));
     }

@@ -24,6 +24,7 @@ public class FreshTests
         {
             Assert.False(Host.Shown("Next-Btn"));
             Host.Drop(s, cup);
+            Assert.False(GameObject.Find(cup).GetComponent<BoxCollider2D>().enabled, cup);
             Engine.Run(2.5f);
         }
         float[] x = { -2.52f, -1.41f, -2.31f, -1.41f, -1.45f, -0.34f, -0.5f };
@@ -170,6 +171,10 @@ public class FreshTests
         s.done();
         Engine.Run(1.1f);
         Assert.True(t[2].activeSelf && Button("Arrow").enabled && !Host.Shown("Next-Btn"));
+        s.forward();
+        Panel(t, 3);
+        s.backward();
+        Panel(t, 2);
         s.forward();
         Panel(t, 3);
         s.tie1();

@@ -56,6 +56,7 @@ public class fresh_prepare : MonoBehaviour
             // For Cup-Cake 4
             if (other.gameObject.transform.name == "Cup-Cake (3)")
             {
+                GameObject.Find("Cup-Cake (3)").GetComponent<BoxCollider2D>().enabled = false;
             GameObject.Find("Arrow (2)").GetComponent<SpriteRenderer>().enabled = false;
                 iTween.MoveTo(GameObject.Find("Cup-Cake (3)"), iTween.Hash("position", new Vector3(-1.41f, -0.98f, 0f), "time", 0.3f, "easetype", iTween.EaseType.linear, "islocal", true));
                 StartCoroutine(Movecupcakes());

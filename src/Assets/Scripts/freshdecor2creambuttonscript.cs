@@ -192,7 +192,10 @@ public class freshdecor2creambuttonscript : MonoBehaviour
     {
         if (counter >= 0)
         {
-            counter--;
+            if (!(counter == 2 && thinking2.activeSelf) && !(counter == 3 && thinking3.activeSelf))
+            {
+                counter--;
+            }
             Debug.Log(counter);
             if (counter == 0)
             {

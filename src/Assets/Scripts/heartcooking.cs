@@ -40,6 +40,7 @@ public class heartcooking : MonoBehaviour
         StartCoroutine(moveB4());}
 
         if (other.gameObject.transform.name == "Ble"){
+            GameObject.Find("Ble").GetComponent<BoxCollider2D>().enabled = false;
             StartCoroutine(moveBlender());}
 
 

@@ -254,6 +254,7 @@ public class heartcooking3 : MonoBehaviour
 
         iTween.MoveTo(GameObject.Find("heartt1"), iTween.Hash("position", new Vector3(7f, -2.13f, 0f), "time", 0.5f, "easetype", iTween.EaseType.linear, "islocal", true));
 
+        GameManager.Instance.ball = 1;
         GameObject.Find("Ball2").GetComponent<SpriteRenderer>().enabled = true;
         GameObject.Find("Ball2").GetComponent<BoxCollider2D>().enabled = true;
 
@@ -268,7 +269,6 @@ public class heartcooking3 : MonoBehaviour
 
         iTween.MoveTo(GameObject.Find("Heart-Tray (1)"), iTween.Hash("position", new Vector3(2.7206f, -1.786f, 0f), "time", 0.5f, "easetype", iTween.EaseType.linear, "islocal", true));
 
-        GameManager.Instance.ball = 1;
     }
 
     IEnumerator displayroll()

@@ -235,6 +235,7 @@ public class collider2 : MonoBehaviour
         iTween.RotateTo(GameObject.Find("blender"), iTween.Hash("rotation", new Vector3(0, 0, 0), "time", 0.3f, "easetype", iTween.EaseType.linear, "islocal", true));
 
         iTween.MoveTo(GameObject.Find("blender"), iTween.Hash("position", new Vector3(-0.94f, -0.3f, 0), "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
+        yield return new WaitForSeconds(1f);
         iTween.MoveTo(GameObject.Find("blender"), iTween.Hash("position", new Vector3(1.56f, -2.51f, 0), "time", 0.3f, "easetype", iTween.EaseType.linear, "islocal", true));
 
         yield return new WaitForSeconds(1.5f);

@@ -61,6 +61,7 @@ public class collider : MonoBehaviour {
             Debug.Log("trigger");
             GameObject.Find("hand (4)").GetComponent<SpriteRenderer>().enabled = false;
             iTween.MoveTo(GameObject.Find("1 (2)"), iTween.Hash("position", new Vector3(2.3f, -1.45f, 0), "time", 1, "easetype", iTween.EaseType.linear, "islocal", true));
+            Destroy(GameObject.Find("1 (2)").GetComponent<Drag>());
 
             StartCoroutine(hand5_movement());
         }
