@@ -44,8 +44,7 @@ public class Scene7 : MonoBehaviour
         {
             iTween.MoveTo(GameObject.Find("ovendoor"), iTween.Hash("position", new Vector3(-0.23f, 0.041f, -0.26f), "time", 0.5f, "easetype", iTween.EaseType.linear, "islocal", true));
             GameManager.Instance.counter = 4;
-            Vector3 myvector = GameObject.Find("tray").transform.position;
-            if (myvector == new Vector3(-1.94f, -1.36f, 0))
+            if (GameObject.Find("tray").transform.position == new Vector3(-1.94f, -1.36f, 0))
             {
                 yield return new WaitForSeconds(5f);
                 iTween.MoveTo(GameObject.Find("trayfill"), iTween.Hash("position", new Vector3(-1.94f, -1.36f, 0), "time", 0.5f, "easetype", iTween.EaseType.linear, "islocal", true));

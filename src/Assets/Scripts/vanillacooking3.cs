@@ -41,8 +41,7 @@ public class vanillacooking3 : MonoBehaviour {
 
             GameManager.Instance.counter = 4;
 
-            Vector3 v = GameObject.Find("tray").transform.position;
-            if(v == new Vector3(-1.94f, -1.36f, 0f)) {
+            if(GameObject.Find("tray").transform.position == new Vector3(-1.94f, -1.36f, 0f)) {
                 yield return new WaitForSeconds(5f);
 
                 iTween.MoveTo(GameObject.Find("trayfill"), iTween.Hash(
