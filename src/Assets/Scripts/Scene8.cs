@@ -15,10 +15,10 @@ public class Scene8 : MonoBehaviour
     SpriteRenderer decorrenderer;
     SpriteRenderer tierenderer;
 
-    int num = -1;
-    int n = -1;
-    int x = -1;
-    int y = -1;
+    int wrapperindex = -1;
+    int creamindex = -1;
+    int decorindex = -1;
+    int tieindex = -1;
     private void Start()
     {
         DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.top);
@@ -34,33 +34,33 @@ public class Scene8 : MonoBehaviour
     }
     public void Wrapper()
     {
-        num++;
-        Debug.Log(num);
-        if (num > 3) { num = 0; }
+        wrapperindex++;
+        Debug.Log(wrapperindex);
+        if (wrapperindex > 3) { wrapperindex = 0; }
         for (int i = 0; i < 4; i++)
         {
-            if (i == num)
+            if (i == wrapperindex)
             {
-                wrapperrenderer = warpper[num].GetComponent<SpriteRenderer>();
-                warpper[num].GetComponent<SpriteRenderer>().enabled = true;
+                wrapperrenderer = warpper[wrapperindex].GetComponent<SpriteRenderer>();
+                warpper[wrapperindex].GetComponent<SpriteRenderer>().enabled = true;
             }
             else { warpper[i].GetComponent<SpriteRenderer>().enabled = false; }
         }
     }
     public void Cream()
     {
-        n++;
-        Debug.Log(n);
-        if (n > 3) { n = 0; }
+        creamindex++;
+        Debug.Log(creamindex);
+        if (creamindex > 3) { creamindex = 0; }
 
         if (wrapperrenderer.enabled)
         {
             for (int i = 0; i < 4; i++)
             {
-                if (i == n)
+                if (i == creamindex)
                 {
-                    cream[n].GetComponent<SpriteRenderer>().enabled = true;
-                    creamrenderer = cream[n].GetComponent<SpriteRenderer>();
+                    cream[creamindex].GetComponent<SpriteRenderer>().enabled = true;
+                    creamrenderer = cream[creamindex].GetComponent<SpriteRenderer>();
                 }
                 else { cream[i].GetComponent<SpriteRenderer>().enabled = false; }
             }
@@ -68,17 +68,17 @@ public class Scene8 : MonoBehaviour
     }
     public void Decor()
     {
-        x++;
-        Debug.Log(x);
-        if (x > 3) { x = 0; }
+        decorindex++;
+        Debug.Log(decorindex);
+        if (decorindex > 3) { decorindex = 0; }
         if (creamrenderer.enabled)
         {
             for (int i = 0; i < 4; i++)
             {
-                if (i == x)
+                if (i == decorindex)
                 {
-                    decor[x].GetComponent<SpriteRenderer>().enabled = true;
-                    decorrenderer = decor[x].GetComponent<SpriteRenderer>();
+                    decor[decorindex].GetComponent<SpriteRenderer>().enabled = true;
+                    decorrenderer = decor[decorindex].GetComponent<SpriteRenderer>();
                 }
                 else { decor[i].GetComponent<SpriteRenderer>().enabled = false; }
             }
@@ -86,17 +86,17 @@ public class Scene8 : MonoBehaviour
     }
     public void Tie()
     {
-        y++;
-        Debug.Log(y);
-        if (y > 3) { y = 0; }
+        tieindex++;
+        Debug.Log(tieindex);
+        if (tieindex > 3) { tieindex = 0; }
         if (wrapperrenderer.enabled)
         {
             for (int i = 0; i < 4; i++)
             {
-                if (i == y)
+                if (i == tieindex)
                 {
-                    tie[y].GetComponent<SpriteRenderer>().enabled = true;
-                    tierenderer = tie[y].GetComponent<SpriteRenderer>();
+                    tie[tieindex].GetComponent<SpriteRenderer>().enabled = true;
+                    tierenderer = tie[tieindex].GetComponent<SpriteRenderer>();
                 }
                 else { tie[i].GetComponent<SpriteRenderer>().enabled = false; }
             }

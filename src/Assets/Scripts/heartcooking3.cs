@@ -61,7 +61,7 @@ public class heartcooking3 : MonoBehaviour
                 Destroy(GameObject.Find("sancha").GetComponent<Drag>());
                 Destroy(GameObject.Find("sancha").GetComponent<BoxCollider2D>());
                 iTween.MoveTo(GameObject.Find("sancha"), iTween.Hash("position", new Vector3(-0.99f, -1.7f, 0f), "time", 0.5f, "easetype", iTween.EaseType.linear, "islocal", true));
-                Invoke("timemange", 2);
+                Invoke("enablesancha", 2);
             }
             if (GameManager.Instance.ball == 1)
             {
@@ -70,7 +70,7 @@ public class heartcooking3 : MonoBehaviour
                 Destroy(GameObject.Find("sancha1").GetComponent<Drag>());
                 Destroy(GameObject.Find("sancha1").GetComponent<BoxCollider2D>());
                 iTween.MoveTo(GameObject.Find("sancha1"), iTween.Hash("position", new Vector3(-0.99f, -1.7f, 0f), "time", 0.5f, "easetype", iTween.EaseType.linear, "islocal", true));
-                Invoke("timemange1", 2);
+                Invoke("enablesancha1", 2);
             }
         }
 
@@ -226,12 +226,12 @@ public class heartcooking3 : MonoBehaviour
         GameObject.Find("Next-Btn").GetComponent<SpriteRenderer>().enabled = true;
     }
 
-    void timemange()
+    void enablesancha()
     {
         GameObject.Find("sancha").GetComponent<tk2dButton>().enabled = true;
     }
 
-    void timemange1()
+    void enablesancha1()
     {
         GameObject.Find("sancha1").GetComponent<tk2dButton>().enabled = true;
     }
@@ -340,16 +340,16 @@ public class heartcooking3 : MonoBehaviour
         if (GameManager.Instance.ball == 0)
         {
             count++;
-            StartCoroutine(onclic());
+            StartCoroutine(sanchaclick());
         }
         if (GameManager.Instance.ball == 1)
         {
             count++;
-            StartCoroutine(oncli());
+            StartCoroutine(sancha1click());
         }
     }
 
-    IEnumerator onclic()
+    IEnumerator sanchaclick()
     {
         if (count == 1)
         {
@@ -459,7 +459,7 @@ public class heartcooking3 : MonoBehaviour
 
     }
 
-    IEnumerator oncli()
+    IEnumerator sancha1click()
     {
         if (count == 1)
         {
