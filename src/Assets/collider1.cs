@@ -72,17 +72,17 @@ public class collider1 : MonoBehaviour {
 	IEnumerator movecutter() {
 		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.55f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));
 		yield return new WaitForSeconds(0.3f);
-		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.25f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));;
+		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.25f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));
 		yield return new WaitForSeconds(0.3f);
-		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.55f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));;
+		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.55f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));
 		yield return new WaitForSeconds(0.3f);
-		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.25f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));;
+		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.25f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));
 		yield return new WaitForSeconds(0.3f);
-		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.55f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));;
+		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.55f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));
 		yield return new WaitForSeconds(0.3f);
-		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.25f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));;
+		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.25f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));
 		yield return new WaitForSeconds(0.3f);
-		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.55f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));;
+		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.55f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));
 		yield return new WaitForSeconds(0.3f);
 		iTween.MoveTo(GameObject.Find("Cutter"),iTween.Hash("position",new Vector3(-2.48f,-2.25f,0),"time",0.3f,"easetype",iTween.EaseType.linear,"islocal",true));
 		GameObject.Find ("applecort").GetComponent<SpriteRenderer> ().enabled = true;
@@ -114,9 +114,9 @@ public class collider1 : MonoBehaviour {
 		count += 1;
 		iTween.MoveTo(GameObject.Find("knife"),iTween.Hash("position",new Vector3(-2.48f,-2.55f,0),"time",0.4f,"easetype",iTween.EaseType.linear,"islocal",true));
 		yield return new WaitForSeconds(0.5f);
-		iTween.MoveTo(GameObject.Find("knife"),iTween.Hash("position",new Vector3(-2.48f,-2.25f,0),"time",0.4f,"easetype",iTween.EaseType.linear,"islocal",true));;
+		iTween.MoveTo(GameObject.Find("knife"),iTween.Hash("position",new Vector3(-2.48f,-2.25f,0),"time",0.4f,"easetype",iTween.EaseType.linear,"islocal",true));
 		yield return new WaitForSeconds(0.5f);
-		iTween.MoveTo(GameObject.Find("knife"),iTween.Hash("position",new Vector3(-2.48f,-2.55f,0),"time",0.4f,"easetype",iTween.EaseType.linear,"islocal",true));;
+		iTween.MoveTo(GameObject.Find("knife"),iTween.Hash("position",new Vector3(-2.48f,-2.55f,0),"time",0.4f,"easetype",iTween.EaseType.linear,"islocal",true));
 		if (GameManager.Instance.slice == 0) {
 			GameObject.Find ("slice1").GetComponent<SpriteRenderer> ().enabled = true;
 			yield return new WaitForSeconds (0.3f);
