@@ -36,7 +36,7 @@ public class FreshTests
         Assert.Equal("freshcookingselection", SceneManager.GetActiveScene().name);
     }
 
-    // Job 18: freshcooking1 and freshcooking4 take one path.
+    // freshcooking1 and freshcooking4 take one path.
     [Fact]
     public void BowlsPourInTurnThenBlenderRunsAndNextLoadsCooking2()
     {

@@ -38,7 +38,7 @@ public class HeartTests
     }
 
     [Fact]
-    public void Job18_BowlsPourInTurnTheBlenderRunsAndNextLoadsHeartcooking2()
+    public void BowlsPourInTurnTheBlenderRunsAndNextLoadsHeartcooking2()
     {
         Host.Objects("B0", "B1", "B3", "B4", "Ble", "H0", "H1", "H3", "H4", "part_thrd (1)", "part_thrd (2)", "Bowl-Sprite", "Bowl-Sprite (1)",
             "Image", "Image (2)", "Image (3)", "Sprite4", "Sprite5", "Sprite (1)", "Sprite (2)", "Next-Btn");
@@ -61,7 +61,7 @@ public class HeartTests
     }
 
     [Fact]
-    public void Job23_CupsGoOntoTheTrayAndNextLoadsHeartcooking3()
+    public void CupsGoOntoTheTrayAndNextLoadsHeartcooking3()
     {
         Host.Objects("1", "2", "3", "4", "hndtray", "hndcups", "Next-Btn");
         Off("2", "3", "4");
@@ -80,7 +80,7 @@ public class HeartTests
     }
 
     [Fact]
-    public void Job24_DoughIsRolledAndCutIntoHeartsInTwoRounds()
+    public void DoughIsRolledAndCutIntoHeartsInTwoRounds()
     {
         Host.Objects("Ball", "Ball2", "hnt1", "hnt2", "hnrolling", "rollingpin", "sancha", "sancha1", "heartt1", "heartt2", "bwl", "hnbwl",
             "ttray", "Heart-Tray", "Heart-Tray (1)", "heartraycollider", "Image", "Image (1)", "Roll", "Roll2", "Next-Btn");
@@ -153,7 +153,7 @@ public class HeartTests
     }
 
     [Fact]
-    public void Job25_FourSpoonfulsFillTheTrayTheBowlLeavesAndNextLoadsHeartcooking5()
+    public void FourSpoonfulsFillTheTrayTheBowlLeavesAndNextLoadsHeartcooking5()
     {
         (heartcooking4traycollider s, _) = Spoons();
         Assert.Equal(4, GameManager.Instance.counter);
@@ -166,7 +166,7 @@ public class HeartTests
     }
 
     [Fact]
-    public void Job28_TheOvenBakesTheTrayOnlyWhenItIsInPlace()
+    public void TheOvenBakesTheTrayOnlyWhenItIsInPlace()
     {
         (heartcooking4traycollider s, Scene7 oven) = Spoons();
         oven.ovendoor();
@@ -190,7 +190,7 @@ public class HeartTests
     }
 
     [Fact]
-    public void Job26_CreamsFillAndTheHeartsGoOnTheCreams()
+    public void CreamsFillAndTheHeartsGoOnTheCreams()
     {
         Host.Objects("yellow", "pink", "green", "handyellow", "handpink", "handgreen", "handyellow (1)", "handpink (1)", "handgreen (1)",
             "Image", "Image (1)", "Image (2)", "Plate", "Heart-Tray2", "Heart-Tray2 (1)", "Next-Btn");
